@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Microsoft.VisualBasic.CompilerServices;
 using ProtoBuf;
 
 namespace ProcessMessaging
