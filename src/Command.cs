@@ -71,9 +71,8 @@ namespace ProcessMessaging
         {
             Parameters = new List<string>();
             Name = name;
-            int i;
             // A null parameters array throws here.
-            for (i = 0; i <= parameters.Length - 1; i++)
+            for (int i = 0; i < parameters.Length; i++)
             {
                 // Only the exact strings "True" and "False" are lowercased, and other casings pass
                 // through unchanged. An array passed directly as parameters is rewritten in place.
